@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace GammaControlv4;
+
+static class Program
+{
+    [STAThread]
+    static void Main()
+    {
+        Application.Run(new GCMain());
+    }
+}
