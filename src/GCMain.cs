@@ -230,6 +230,8 @@ namespace GammaControlv4
             else if (settings.loadedsettings[44] == "Scroll down")
                 settings.loadedsettings[44] = "-120";
 
+            runatwinstartcheck.Checked = settings.loadedsettings[1] == "@windowsstartup=1";
+
             if (settings.loadedsettings[3] == "@startminimized=0")
             {
                 startmincheck.Checked = false;
