@@ -27,7 +27,9 @@ class settings
         }
         catch
         {
-            string defaults = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("settings.ini")).ReadToEnd();
+            string defaults;
+            using (var reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("settings.ini")))
+                defaults = reader.ReadToEnd();
             loadedsettings = defaults.Split(new[] { "\r\n" }, StringSplitOptions.None);
             try
             {
