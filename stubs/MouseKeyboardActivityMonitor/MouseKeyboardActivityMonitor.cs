@@ -63,7 +63,7 @@ namespace MouseKeyboardActivityMonitor
             }
         }
 
-        protected MouseEventExtArgs Args(MouseButtons button, int delta)
+        protected static MouseEventExtArgs Args(MouseButtons button, int delta)
         {
             return new MouseEventExtArgs(button, 1, Control.MousePosition.X, Control.MousePosition.Y, delta);
         }
