@@ -114,8 +114,9 @@ namespace GammaControlv4
 			gammaupmodifier4.DataSource = keyreference.keymodifiers;
 			// The settings store a wheel binding as the raw wheel delta: 120 is one notch away
 			// from the user, -120 one notch toward. The box shows "Scroll up"/"Scroll down"
-			// instead. The slot is rewritten to that same text so IsEqual compares display text to
-			// display text; otherwise a loaded wheel binding would always count as changed.
+			// instead. While the dialog is open the slot holds that same text so IsEqual compares
+			// display text to display text; otherwise a loaded wheel binding would always count as
+			// changed. Closing puts the delta back (savingprocedure on Yes, FormClosing otherwise).
 			if (settings.loadedsettings[9] == "120")
 			{
 				gammaupkey1.Text = "Scroll up";
@@ -320,6 +321,21 @@ namespace GammaControlv4
 				else if (dialog == DialogResult.Cancel)
 				{
 					e.Cancel = true;
+				}
+			}
+			if (!e.Cancel)
+			{
+				// Closing without saving puts the wheel slots back to the deltas GCMain compares.
+				for (int n = 9; n <= 44; n += 7)
+				{
+					if (settings.loadedsettings[n] == "Scroll up")
+					{
+						settings.loadedsettings[n] = "120";
+					}
+					else if (settings.loadedsettings[n] == "Scroll down")
+					{
+						settings.loadedsettings[n] = "-120";
+					}
 				}
 			}
 		}

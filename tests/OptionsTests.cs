@@ -39,6 +39,7 @@ public class OptionsTests
         Assert.Equal("Scroll down", options.gammadownkey1.Text);
         Assert.Empty(Helpers.MessageBoxes(DialogResult.Yes, options.Close));
         Assert.True(options.IsDisposed);
+        Assert.Equal("-120", settings.loadedsettings[16]);
 
         options = new GCOptions();
         options.Show();
@@ -47,6 +48,7 @@ public class OptionsTests
         Assert.False(options.IsDisposed);
         Assert.Equal(new[] { Prompt }, Helpers.MessageBoxes(DialogResult.No, options.Close));
         Assert.True(options.IsDisposed);
+        Assert.Equal("-120", settings.loadedsettings[16]);
         Assert.Equal("Z", Helpers.SavedSettings()[44]);
     }
 }
