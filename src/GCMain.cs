@@ -778,6 +778,7 @@ namespace GammaControlv4
                 components.Dispose();
                 trayIcon.Dispose();
                 trayMenu.Dispose();
+                rkApp.Close();
             }
             base.Dispose(disposing);
         }

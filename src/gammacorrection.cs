@@ -36,10 +36,13 @@ class gammacorrection
         IntPtr DC = NativeMethods.GetDC(IntPtr.Zero);
 
         // call the windows method to update the array with the gamma values in the os. This does not set the gamma values just updates our global array with the current gamma values from windows.
-        GetDeviceGamma(DC, _RampSaved);
+        bool Retrieved = GetDeviceGamma(DC, _RampSaved);
 
         // release our handle on the device context.
         NativeMethods.ReleaseDC(IntPtr.Zero, DC);
+
+        // when windows gives no ramp, the array holds no current values to compute a gamma from.
+        if (!Retrieved) return float.NaN;
 
 
         // initialize a Float array of 3 values one for each of our Gamma Ramps and set each of them to a baseline value of 1.
@@ -66,19 +69,21 @@ class gammacorrection
             // iterate for each of k values in each vector.
             for (int k = Offset; k < Count; k++)
             {
-                // A zero ramp value is skipped because its logarithm is infinite. If every value
-                // in a channel is skipped, the average is 0 divided by 0, which gives NaN.
-                if (k != 0 && _RampSaved[k] != 0)
+                // A zero ramp value is skipped because its logarithm is infinite, and so is the
+                // last position, whose logarithm is 0. If every value in a channel is skipped,
+                // the average is 0 divided by 0, which gives NaN.
+                if (k % 256 != 255 && _RampSaved[k] != 0)
                 {
                     // For each Value in the vector calculate the gamma as the log of the
-                    // ramp value / 2^16 over the log of the position in the vector / 256.
+                    // ramp value / 65535 over the log of (the position in the vector + 1) / 256,
+                    // the two that SetGamma raises and scales.
 
-                    double Ramp = k % 256 / 256D;
-                    // Dividing by 65536 keeps the ratio below 1, so its logarithm is negative like
+                    double Ramp = (k % 256 + 1) / 256D;
+                    // Dividing by 65535 keeps the ratio at most 1, so its logarithm is at most 0 like
                     // the logarithm of the position, and the quotient is a positive exponent.
-                    double Gamma = _RampSaved[k] / 65536D;
+                    double Gamma = _RampSaved[k] / 65535D;
                     // This solves value = position ^ gamma for gamma. For example, a value of
-                    // 32768 at index 128 gives 0.5 over 0.5, so log(0.5) / log(0.5) = 1.
+                    // 32768 at index 127 gives 0.5 over 0.5, so log(0.5) / log(0.5) = 1.
                     float n = (float)(Math.Log(Gamma) / Math.Log(Ramp));
 
                     // increment the total gamma value with the value of the log.
@@ -98,7 +103,7 @@ class gammacorrection
     /// method <c>Setgama</c> sets the gamma ramp for the screen. The parameter <Gamma> is the exponent of
     /// the gamma equation. We loop through the 256 entries of the ramp and apply the equation
     /// rounding each one and clamping it to the range of a 16 bit value. The same ramp is used for the
-    /// red, green and blue values.
+    /// red, green and blue values. It returns false when windows refuses the ramp.
     /// </summary>
     public static bool SetGamma(float Gamma)
     {
@@ -120,13 +125,13 @@ class gammacorrection
 
         // call the windows gamma function to set the ramp as a result of our calculations so that it adjusts the
         // system gamma correction.
-        SetDeviceGamma(DC, GammaArray);
+        bool Applied = SetDeviceGamma(DC, GammaArray);
 
         // release our handle on the device again. 
         NativeMethods.ReleaseDC(IntPtr.Zero, DC);
 
-        // The result of SetDeviceGamma is not passed on, so this return value is always true.
-        return true;
+        // return whether windows took the ramp; a driver refuses one that strays too far from the identity ramp.
+        return Applied;
     }
 
 }

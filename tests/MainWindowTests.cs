@@ -50,11 +50,13 @@ public class MainWindowTests
         Helpers.DefaultSettings();
         var main = Helpers.OpenMain();
         Helpers.Get<TrackBar>(main, "gammatrackbar").Value = 100;
-        // GetGamma reads the ramp one index apart from SetGamma, so gamma 2.0 comes back as about 1.94.
-        Assert.InRange(gammacorrection.GetGamma(), 1.93, 1.95);
+        Assert.InRange(gammacorrection.GetGamma(), 1.99, 2.01);
+        // The display refuses a ramp far steeper than the slider's, and keeps the one it has.
+        Assert.False(gammacorrection.SetGamma(5f));
+        Assert.InRange(gammacorrection.GetGamma(), 1.99, 2.01);
         Helpers.Raise(main, "monitorsleep_Click");
         Helpers.CloseMain(main);
-        Assert.InRange(gammacorrection.GetGamma(), 0.96, 0.98);
+        Assert.InRange(gammacorrection.GetGamma(), 0.99, 1.01);
     }
 
     [Fact]

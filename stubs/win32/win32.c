@@ -1,9 +1,11 @@
 /* Stand-in for the Windows display calls of gdi32.dll and user32.dll that GammaControlv4 makes
  * through DllImport (mapped here by Mono's dllmap in App.config). There is no display whose gamma
  * it could set: it keeps the last gamma ramp set and reports on standard error what would have
- * reached the display. */
+ * reached the display. Like a display driver, it refuses a ramp that strays too far from the
+ * identity ramp: here, by more than half the range at any entry. */
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 
 static uint16_t ramp[768];
@@ -23,6 +25,12 @@ int GetDeviceGammaRamp(void *hdc, uint16_t *out)
 
 int SetDeviceGammaRamp(void *hdc, const uint16_t *in)
 {
+    for (int i = 0; i < 768; i++)
+        if (abs(in[i] - (i % 256) * 257) > 32768)
+        {
+            fprintf(stderr, "display: gamma ramp refused, entry %d: %u\n", i, in[i]);
+            return 0;
+        }
     memcpy(ramp, in, sizeof ramp);
     ramp_set = 1;
     fprintf(stderr, "display: gamma ramp set, entries 0, 64, 127, 191, 255: %u %u %u %u %u\n",
