@@ -17,7 +17,7 @@ namespace GammaControlv4
             this.runatwinstartcheck = new System.Windows.Forms.CheckBox();
             this.savegammacheck = new System.Windows.Forms.CheckBox();
             this.startmincheck = new System.Windows.Forms.CheckBox();
-            this.gctrackerlbale = new System.Windows.Forms.Label();
+            this.gctrackerlabel = new System.Windows.Forms.Label();
             this.announcementslabel = new System.Windows.Forms.Label();
             this.gammatrackbar = new System.Windows.Forms.TrackBar();
             this.twittericon = new System.Windows.Forms.PictureBox();
@@ -112,11 +112,11 @@ namespace GammaControlv4
             this.startmincheck.Name = "startmincheck";
             this.startmincheck.UseVisualStyleBackColor = true;
             // 
-            // gctrackerlbale
+            // gctrackerlabel
             // 
-            resources.ApplyResources(this.gctrackerlbale, "gctrackerlbale");
-            this.gctrackerlbale.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(174)))), ((int)(((byte)(174)))));
-            this.gctrackerlbale.Name = "gctrackerlbale";
+            resources.ApplyResources(this.gctrackerlabel, "gctrackerlabel");
+            this.gctrackerlabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(174)))), ((int)(((byte)(174)))));
+            this.gctrackerlabel.Name = "gctrackerlabel";
             // 
             // announcementslabel
             // 
@@ -264,7 +264,7 @@ namespace GammaControlv4
             this.Controls.Add(this.twittericon);
             this.Controls.Add(this.gammatrackbar);
             this.Controls.Add(this.announcementslabel);
-            this.Controls.Add(this.gctrackerlbale);
+            this.Controls.Add(this.gctrackerlabel);
             this.Controls.Add(this.startmincheck);
             this.Controls.Add(this.savegammacheck);
             this.Controls.Add(this.runatwinstartcheck);
@@ -299,7 +299,7 @@ namespace GammaControlv4
         private System.Windows.Forms.CheckBox runatwinstartcheck;
         private System.Windows.Forms.CheckBox savegammacheck;
         private System.Windows.Forms.CheckBox startmincheck;
-        private System.Windows.Forms.Label gctrackerlbale;
+        private System.Windows.Forms.Label gctrackerlabel;
         private System.Windows.Forms.Label announcementslabel;
         private System.Windows.Forms.TrackBar gammatrackbar;
         private System.Windows.Forms.PictureBox twittericon;
