@@ -174,14 +174,12 @@ namespace GammaControlv4
 
         private void facebookicon_Click(object sender, EventArgs e)
         {
-            String target = "https://www.facebook.com/pages/SolvoVex/172658740730";
-           defaultbrowsernav(target);
+            defaultbrowsernav("https://www.facebook.com/pages/SolvoVex/172658740730");
         }
 
         private void twittericon_Click(object sender, EventArgs e)
         {
-            String target = "https://twitter.com/SolvoVex";
-            defaultbrowsernav(target);
+            defaultbrowsernav("https://twitter.com/SolvoVex");
         }
 
         protected void exitgc_click(object sender, EventArgs e)
@@ -248,8 +246,7 @@ namespace GammaControlv4
             else if (settings.loadedsettings[2] == "@savegamma=1")
             {
                 savegammacheck.Checked = true;
-                Int32 sg = Convert.ToInt32(settings.loadedsettings[7]);
-                gammatrackbar.Value = sg;
+                gammatrackbar.Value = Convert.ToInt32(settings.loadedsettings[7]);
             }
 
             loadtimer.Enabled = true;
@@ -265,7 +262,7 @@ namespace GammaControlv4
         {
             if (this.runatwinstartcheck.Checked)
             {
-                rkApp.SetValue("GammaControlv4", Application.ExecutablePath.ToString());
+                rkApp.SetValue("GammaControlv4", Application.ExecutablePath);
                 settings.loadedsettings[1] = "@windowsstartup=1";
             }
             else
@@ -324,7 +321,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[10]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[11]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[12]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value - 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -337,7 +334,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[17]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[18]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[19]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value + 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -350,7 +347,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[24]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[25]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[26]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -363,7 +360,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[31]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[32]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[33]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { SendMessage(this.Handle.ToInt32(), WM_SYSCOMMAND, SC_MONITORPOWER, 2); }
                     catch { }
@@ -376,7 +373,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[38]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[39]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[40]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -389,7 +386,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[45]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[46]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[47]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.KeyCode == controlkey))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.KeyCode == controlkey))
                 {
                     try { gammatrackbar.Value = Convert.ToInt32(settings.loadedsettings[6]); }
                     catch { }
@@ -412,7 +409,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[10]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[11]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[12]);
-                    if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                    if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { gammatrackbar.Value = (gammatrackbar.Value - 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                         catch { }
@@ -428,7 +425,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[17]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[18]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[19]);
-                    if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                    if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { gammatrackbar.Value = (gammatrackbar.Value + 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                         catch { }
@@ -444,7 +441,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[24]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[25]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[26]);
-                    if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                    if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { gammatrackbar.Value = 50; }
                         catch { }
@@ -460,7 +457,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[31]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[32]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[33]);
-                    if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                    if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { SendMessage(this.Handle.ToInt32(), WM_SYSCOMMAND, SC_MONITORPOWER, 2); }
                         catch { }
@@ -476,7 +473,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[38]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[39]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[40]);
-                    if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                    if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { gammatrackbar.Value = 50; }
                         catch { }
@@ -492,7 +489,7 @@ namespace GammaControlv4
                     Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[45]);
                     Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[46]);
                     Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[47]);
-                     if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Button == controlkey))
+                     if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Button == controlkey))
                     {
                         try { gammatrackbar.Value = Convert.ToInt32(settings.loadedsettings[6]); }
                         catch { }
@@ -503,8 +500,7 @@ namespace GammaControlv4
 
         private void options_Click(object sender, EventArgs e)
         {
-            GCOptions GcOptions = new GCOptions();
-            GcOptions.Show();
+            new GCOptions().Show();
         }
 
         private void GCMain_Resize(object sender, EventArgs e)
@@ -526,8 +522,7 @@ namespace GammaControlv4
 
         private void aboutlabel_Click(object sender, EventArgs e)
         {
-            AboutBox AboutBox = new AboutBox();
-            AboutBox.Show();
+            new AboutBox().Show();
         }
 
         private void GCMain_MouseEnter(object sender, EventArgs e)
@@ -537,8 +532,7 @@ namespace GammaControlv4
 
         private void help_Click(object sender, EventArgs e)
         {
-            GCHelp GCHelp = new GCHelp();
-            GCHelp.Show();
+            new GCHelp().Show();
         }
 
         private void mouseKeyEventProvider1_MouseWheel(object sender, MouseEventArgs e)
@@ -548,7 +542,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[10]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[11]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[12]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value - 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -561,7 +555,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[10]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[11]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[12]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value - 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -574,7 +568,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[17]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[18]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[19]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value + 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -587,7 +581,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[17]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[18]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[19]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { gammatrackbar.Value = (gammatrackbar.Value + 5); settings.loadedsettings[6] = gammatrackbar.Value.ToString(); }
                     catch { }
@@ -600,7 +594,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[24]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[25]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[26]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -612,7 +606,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[24]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[25]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[26]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -624,7 +618,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[31]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[32]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[33]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { SendMessage(this.Handle.ToInt32(), WM_SYSCOMMAND, SC_MONITORPOWER, 2); }
                     catch { }
@@ -636,7 +630,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[31]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[32]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[33]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { SendMessage(this.Handle.ToInt32(), WM_SYSCOMMAND, SC_MONITORPOWER, 2); }
                     catch { }
@@ -648,7 +642,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[38]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[39]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[40]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -660,7 +654,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[38]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[39]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[40]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { gammatrackbar.Value = 50; }
                     catch { }
@@ -672,7 +666,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[45]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[46]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[47]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == 120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == 120))
                 {
                     try { gammatrackbar.Value = Convert.ToInt32(settings.loadedsettings[6]); }
                     catch { }
@@ -684,7 +678,7 @@ namespace GammaControlv4
                 Keys firstkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[45]);
                 Keys secondkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[46]);
                 Keys lastkeydown = (Keys)Enum.Parse(typeof(Keys), settings.loadedsettings[47]);
-                if ((Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)firstkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)secondkeydown)) && (Control.ModifierKeys.HasFlag((System.Windows.Forms.Keys)lastkeydown)) && (e.Delta == -120))
+                if ((Control.ModifierKeys.HasFlag(firstkeydown)) && (Control.ModifierKeys.HasFlag(secondkeydown)) && (Control.ModifierKeys.HasFlag(lastkeydown)) && (e.Delta == -120))
                 {
                     try { gammatrackbar.Value = Convert.ToInt32(settings.loadedsettings[6]); }
                     catch { }
