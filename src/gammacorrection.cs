@@ -78,13 +78,13 @@ class gammacorrection
                     // ramp value / 65535 over the log of (the position in the vector + 1) / 256,
                     // the two that SetGamma raises and scales.
 
-                    double Ramp = (k % 256 + 1) / 256D;
+                    double Position = (k % 256 + 1) / 256D;
                     // Dividing by 65535 keeps the ratio at most 1, so its logarithm is at most 0 like
                     // the logarithm of the position, and the quotient is a positive exponent.
-                    double Gamma = _RampSaved[k] / 65535D;
+                    double Value = _RampSaved[k] / 65535D;
                     // This solves value = position ^ gamma for gamma. For example, a value of
                     // 32768 at index 127 gives 0.5 over 0.5, so log(0.5) / log(0.5) = 1.
-                    float n = (float)(Math.Log(Gamma) / Math.Log(Ramp));
+                    float n = (float)(Math.Log(Value) / Math.Log(Position));
 
                     // increment the total gamma value with the value of the log.
                     TotalGamma += n;
@@ -100,7 +100,7 @@ class gammacorrection
         return NewGamma[0];
     }
     /// <summary>
-    /// method <c>Setgama</c> sets the gamma ramp for the screen. The parameter <Gamma> is the exponent of
+    /// method <c>SetGamma</c> sets the gamma ramp for the screen. The parameter <Gamma> is the exponent of
     /// the gamma equation. We loop through the 256 entries of the ramp and apply the equation
     /// rounding each one and clamping it to the range of a 16 bit value. The same ramp is used for the
     /// red, green and blue values. It returns false when windows refuses the ramp.

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace GammaControlv4;
 
 /// <summary>
-/// Class <c>nativemethods</c> imports functions from windows to be used in other classes.
+/// Class <c>NativeMethods</c> imports functions from windows to be used in other classes.
 /// Specifically this will handle the retrieval and release of the screen's device context,
 /// which is used to control the gamma correction.
 /// </summary>
