@@ -101,7 +101,7 @@ namespace GammaControlv4
 			// mouse list; any other value, including empty, means keyboard.
 			if (settings.loadedsettings[13] == "yes")
 			{
-				gammaupkey1.DataSource = keyreference.mousecombinations1;
+				gammaupkey1.DataSource = keyreference.mousecombinations;
 				gammaupusemouse.Checked = true;
 			}
 			else
@@ -141,7 +141,7 @@ namespace GammaControlv4
 
 			if (settings.loadedsettings[20] == "yes")
 			{
-				gammadownkey1.DataSource = keyreference.mousecombinations1;
+				gammadownkey1.DataSource = keyreference.mousecombinations;
 				gammadownusemouse.Checked = true;
 			}
 			else
@@ -172,7 +172,7 @@ namespace GammaControlv4
 
 			if (settings.loadedsettings[27] == "yes")
 			{
-				gammadefaultkey1.DataSource = keyreference.mousecombinations1;
+				gammadefaultkey1.DataSource = keyreference.mousecombinations;
 				defaultgammausemouse.Checked = true;
 			}
 			else
@@ -203,7 +203,7 @@ namespace GammaControlv4
 
 			if (settings.loadedsettings[34] == "yes")
 			{
-				monitorsleepkey1.DataSource = keyreference.mousecombinations1;
+				monitorsleepkey1.DataSource = keyreference.mousecombinations;
 				monitorsleepusemouse.Checked = true;
 			}
 			else
@@ -234,7 +234,7 @@ namespace GammaControlv4
 
 			if (settings.loadedsettings[41] == "yes")
 			{
-				qsdefaultkey1.DataSource = keyreference.mousecombinations1;
+				qsdefaultkey1.DataSource = keyreference.mousecombinations;
 				qsdefaultusemouse.Checked = true;
 			}
 			else
@@ -265,7 +265,7 @@ namespace GammaControlv4
 
 			if (settings.loadedsettings[48] == "yes")
 			{
-				qslastgammakey1.DataSource = keyreference.mousecombinations1;
+				qslastgammakey1.DataSource = keyreference.mousecombinations;
 				qslastknownusemouse.Checked = true;
 			}
 			else
@@ -348,7 +348,7 @@ namespace GammaControlv4
 		{
 			if (gammaupusemouse.Checked == true)
 			{
-				gammaupkey1.DataSource = keyreference.mousecombinations1;
+				gammaupkey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{
@@ -360,7 +360,7 @@ namespace GammaControlv4
 		{
 			if (gammadownusemouse.Checked == true)
 			{
-				gammadownkey1.DataSource = keyreference.mousecombinations1;
+				gammadownkey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{
@@ -372,7 +372,7 @@ namespace GammaControlv4
 		{
 			if (defaultgammausemouse.Checked == true)
 			{
-				gammadefaultkey1.DataSource = keyreference.mousecombinations1;
+				gammadefaultkey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{
@@ -384,7 +384,7 @@ namespace GammaControlv4
 		{
 			if (monitorsleepusemouse.Checked == true)
 			{
-				monitorsleepkey1.DataSource = keyreference.mousecombinations1;
+				monitorsleepkey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{
@@ -396,7 +396,7 @@ namespace GammaControlv4
 		{
 			if (qsdefaultusemouse.Checked == true)
 			{
-				qsdefaultkey1.DataSource = keyreference.mousecombinations1;
+				qsdefaultkey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{
@@ -408,7 +408,7 @@ namespace GammaControlv4
 		{
 			if (qslastknownusemouse.Checked == true)
 			{
-				qslastgammakey1.DataSource = keyreference.mousecombinations1;
+				qslastgammakey1.DataSource = keyreference.mousecombinations;
 			}
 			else
 			{

@@ -9,7 +9,7 @@ class keyreference
 {
     public static string[] keymodifiers = { "None", "Control", "Shift", "Alt" };
 
-    public static string[] mousecombinations1 = { "Left", "Right", "Middle", "XButton1", "XButton2", "Scroll up", "Scroll down" };
+    public static string[] mousecombinations = { "Left", "Right", "Middle", "XButton1", "XButton2", "Scroll up", "Scroll down" };
 
     public static string[] keycombinations =
     {

@@ -17,7 +17,7 @@ public class OptionsTests
             new[] { options.gammaupkey1.Text, options.gammaupmodifier2.Text, options.gammaupmodifier3.Text, options.gammaupmodifier4.Text });
 
         Helpers.Get<CheckBox>(options, "gammaupusemouse").Checked = true;
-        Assert.Same(keyreference.mousecombinations1, options.gammaupkey1.DataSource);
+        Assert.Same(keyreference.mousecombinations, options.gammaupkey1.DataSource);
         options.gammaupkey1.Text = "Scroll up";
 
         Assert.Equal(new[] { Prompt }, Helpers.MessageBoxes(DialogResult.Yes, options.Close));
