@@ -11,6 +11,9 @@
 static uint16_t ramp[768];
 static int ramp_set; /* until a ramp is set, the display has the identity ramp */
 
+/* The identity ramp's entry i: each channel runs from 0 to 65535 in 256 even steps. */
+static int identity(int i) { return (i % 256) * 257; }
+
 /* The screen's device context: any handle that is not zero. */
 void *GetDC(void *hwnd) { return (void *)1; }
 
@@ -19,14 +22,14 @@ int ReleaseDC(void *hwnd, void *hdc) { return 1; }
 int GetDeviceGammaRamp(void *hdc, uint16_t *out)
 {
     for (int i = 0; i < 768; i++)
-        out[i] = ramp_set ? ramp[i] : (i % 256) * 257;
+        out[i] = ramp_set ? ramp[i] : identity(i);
     return 1;
 }
 
 int SetDeviceGammaRamp(void *hdc, const uint16_t *in)
 {
     for (int i = 0; i < 768; i++)
-        if (abs(in[i] - (i % 256) * 257) > 32768)
+        if (abs(in[i] - identity(i)) > 32768)
         {
             fprintf(stderr, "display: gamma ramp refused, entry %d: %u\n", i, in[i]);
             return 0;
